@@ -1,0 +1,9 @@
+namespace DEngine.Common.GameLogic
+{
+    public class GameObj
+    {
+        public virtual void Serialize(BinSerializer serializer)
+        {
+        }
+    }
+}
